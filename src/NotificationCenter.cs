@@ -8,7 +8,7 @@ public class NotificationCenter {
 	public void AddObserver(Component observer, string name) => observers.Add((observer, name));
 
 	public void PostNotification(string name) {
-		foreach ((Component observer, string observed) in observers)
+		foreach (var (observer, observed) in observers)
 			if (observed == name) observer.gameObject.SendMessage(name);
 	}
 }

@@ -8,7 +8,7 @@ public class UITween : MonoBehaviour {
 	public void HideAllThisName() => HideTween(gameObject.name);
 
 	static void SetScale(string name, Vector3 scale) {
-		foreach (UITween tween in FindObjectsOfType<UITween>())
+		foreach (var tween in FindObjectsOfType<UITween>())
 			if (tween.gameObject.name == name) tween.transform.localScale = scale;
 	}
 }

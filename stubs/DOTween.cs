@@ -1,4 +1,4 @@
-// Stand-in for DOTween: DelayedCall calls back after that many seconds of frames, unscaled if ignoreTimeScale.
+// Stand-in for DOTween: DelayedCall calls back after delay seconds, unscaled if ignoreTimeScale.
 using System;
 using UnityEngine;
 
