@@ -87,6 +87,7 @@ public class WatchAdToUnlockItem : ZallalinComponent {
             sington.watchadFunction = watchadFunction;
         }
         else {
+            UITween.ShowTween("WatchAdToUnlockItem");
             sington = FindObjectOfType<WatchAdToUnlockItem>().GetComponent<WatchAdToUnlockItem>();
             sington.transform.localScale = Vector3.one;
             sington.GetComponent<RectTransform>().anchoredPosition = Vector2.zero;
