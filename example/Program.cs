@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public static class Program {
 	static void Main(string[] args) {
 		Layout(int.Parse(args[0]), int.Parse(args[1]));
-		for (string line = ""; line != null; line = Console.ReadLine()) {
+		for (var line = ""; line != null; line = Console.ReadLine()) {
 			if (line != "") Click(line);
 			Play(2);
 			Console.WriteLine(Shows());

@@ -35,7 +35,7 @@ namespace UnityEngine {
 
 		public static void Frame(float seconds) {
 			Time.deltaTime = (Time.unscaledDeltaTime = seconds) * Time.timeScale;
-			foreach (Component component in FindObjectsOfType<Component>()) {
+			foreach (var component in FindObjectsOfType<Component>()) {
 				if (!component.started) component.Call("Start");
 				component.started = true;
 				component.Call("Update");

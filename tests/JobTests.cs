@@ -91,7 +91,7 @@ public class JobTests {
 		Check("AddInfo", "\"Buy\" havead", 0.1f);
 		Loads("WatchAdToUnlockItem OnWatchAd", "CityScene(?!.*Unlock)");
 		ZallalinSDK.Instance().adReady = false;
-		Click("AddInfo");
+		Check("AddInfo", "Unlock");
 		Check("CloseInfo", "^(?!.*Unlock)");
 	}
 
