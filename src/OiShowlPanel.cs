@@ -18,8 +18,7 @@ public class OiShowlPanel : MonoBehaviour
 		FreshData ();
 	}
 	public void FreshData(){
-		float dt = OilAdder.GetSington().remainAddoilTime ;
-		OilAdder.GetSington().SetTime (remainText,dt );
+		OilAdder.GetSington().SetTime (remainText,OilAdder.GetSington().remainAddoilTime );
 		pesentText.text = ((int)OilAdder.GetSington ().OilPesent ()).ToString () + "%";
 		// fillAmount takes 0 to 1, so 75 percent becomes 0.75.
 		pesentImage.fillAmount = OilAdder.GetSington ().OilPesent () / 100f;
@@ -28,7 +27,7 @@ public class OiShowlPanel : MonoBehaviour
 		// The true argument makes the delay ignore Time.timeScale, so the canvas still opens while
 		// the game is paused.
 		DOVirtual.DelayedCall (0.1f, () => {
-			GameObject canvas=(GameObject)Instantiate(Resources.Load ("OilAddCanvas"));
+			Instantiate(Resources.Load ("OilAddCanvas"));
 			}, true);
 	}
 }
