@@ -88,7 +88,7 @@ public class WatchAdToUnlockItem : ZallalinComponent {
         }
         else {
             UITween.ShowTween("WatchAdToUnlockItem");
-            sington = FindObjectOfType<WatchAdToUnlockItem>().GetComponent<WatchAdToUnlockItem>();
+            sington = FindObjectOfType<WatchAdToUnlockItem>();
             sington.transform.localScale = Vector3.one;
             sington.GetComponent<RectTransform>().anchoredPosition = Vector2.zero;
             sington.info.text = info;
